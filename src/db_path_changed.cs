@@ -1,0 +1,7 @@
+namespace ecdb
+{
+    public class db_path_changed
+    {
+        public bool changed;
+    }
+}
