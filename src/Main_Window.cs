@@ -101,6 +101,7 @@ namespace ecdb
         {
             db_connection.Close();
             db_connection.Dispose();
+            db_connection = new SQLiteConnection();
         }
 
         public void clear_textboxes()
