@@ -284,6 +284,8 @@ namespace ecdb
                 }
                 else                                            // edit data
                 {
+                    DataRowView row_view = (DataRowView)data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].DataBoundItem;
+                    row_view.BeginEdit();                       // keep the row in place until all its cells are set
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[0].Value = form_2.ret_data.id;
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[1].Value = form_2.ret_data.value;
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[2].Value = form_2.ret_data.qty;
@@ -292,6 +294,7 @@ namespace ecdb
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[5].Value = form_2.ret_data.ccase;
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[6].Value = form_2.ret_data.storage;
                     data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[7].Value = form_2.ret_data.comment;
+                    row_view.EndEdit();
                     command2.CommandText = "INSERT OR REPLACE INTO ecdb_table (id,value,qty,type,solder,ccase,storage,comment) VALUES(@id, @value, @qty, @type, @solder, @ccase, @storage, @comment);";
                     command2.Parameters.AddWithValue("@id", form_2.ret_data.id);
                     command2.Parameters.AddWithValue("@value", form_2.ret_data.value);
