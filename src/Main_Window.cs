@@ -387,7 +387,7 @@ namespace ecdb
                     command.CommandText = "DELETE FROM ecdb_table WHERE id =@id;";
                     command.Parameters.AddWithValue("@id", tmp_del_str);
                     command.ExecuteNonQuery();
-                    data_grid_1.Rows.Remove(data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex]);
+                    ((DataRowView)data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].DataBoundItem).Delete();
                     update_combobox();
                     txt_box_id.Clear();
                     txt_box_value.Clear();
