@@ -27,7 +27,7 @@ public class MainWindowTests : IDisposable
         File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Main_Window).Assembly.Location), "ecdb.db"), Path.Combine(dir, "ecdb.db"));
         File.WriteAllText(Path.Combine(dir, "settings.ini"), "db_datasource ecdb.db\ndisplay_id \n");
         Environment.CurrentDirectory = dir;
-        Db("INSERT INTO ecdb_table (value,qty,type,solder,ccase,storage,comment) VALUES " +
+        db("INSERT INTO ecdb_table (value,qty,type,solder,ccase,storage,comment) VALUES " +
            "('10k',5,'Resistor','THT','0207','A1','carbon film'), ('4k7',8,'Resistor','SMD','0603','A2','metal film'), " +
            "('100n',20,'Capacitor','SMD','0805','B2','ceramic X7R')");
         dialog_timer.Tick += answer_dialog;
@@ -61,7 +61,7 @@ public class MainWindowTests : IDisposable
         }
     }
 
-    object Db(string sql, string file = "ecdb.db")
+    object db(string sql, string file = "ecdb.db")
     {
         using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(dir, file)))
         using (var command = new SQLiteCommand(sql, connection))
@@ -71,192 +71,193 @@ public class MainWindowTests : IDisposable
         }
     }
 
-    void Start()
+    void start()
     {
         window = new Main_Window();
         window.Show();
         Application.DoEvents();
     }
 
-    static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-    T Find<T>(string name) where T : Control => Find<T>(window, name);
-    DataGridView Grid => Find<DataGridView>("data_grid_1");
-    string[] Column(int index) => Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[index].Value)).ToArray();
+    static T find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+    T find<T>(string name) where T : Control => find<T>(window, name);
+    DataGridView grid => find<DataGridView>("data_grid_1");
+    string[] column(int index) => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[index].Value)).ToArray();
 
-    // raises a control's event as Windows Forms does on input, e.g. Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete))
-    static void Raise(Control control, string on, EventArgs e) =>
+    // raises a control's event as Windows Forms does on input, e.g. raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete))
+    static void raise(Control control, string on, EventArgs e) =>
         control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
-    void Click_row(int row)
+    // selects a row's value cell and raises OnCellClick, or OnCellDoubleClick, on it
+    void click_row(int row, string on = "OnCellClick")
     {
-        Grid.CurrentCell = Grid.Rows[row].Cells[1];
-        Raise(Grid, "OnCellClick", new DataGridViewCellEventArgs(1, row));
+        grid.CurrentCell = grid.Rows[row].Cells[1];
+        raise(grid, on, new DataGridViewCellEventArgs(1, row));
     }
 
     [Fact]
     public void Start_lists_the_parts_sorted_by_value_and_offers_their_types()
     {
-        Start();
-        Assert.Equal(new[] { "100n", "10k", "4k7" }, Column(1));
-        Assert.False(Grid.Columns[0].Visible);
-        Assert.Equal(new object[] { "", "Capacitor", "Resistor" }, Find<ComboBox>("cBox_type_filter").Items.Cast<object>());
+        start();
+        Assert.Equal(new[] { "100n", "10k", "4k7" }, column(1));
+        Assert.False(grid.Columns[0].Visible);
+        Assert.Equal(new object[] { "", "Capacitor", "Resistor" }, find<ComboBox>("cBox_type_filter").Items.Cast<object>());
         Assert.Empty(messages);
     }
 
     [Fact]
     public void Type_filter_lists_only_the_chosen_type_and_the_empty_entry_lists_all()
     {
-        Start();
-        ComboBox filter = Find<ComboBox>("cBox_type_filter");
+        start();
+        ComboBox filter = find<ComboBox>("cBox_type_filter");
         filter.SelectedItem = "Resistor";
-        Assert.Equal(new[] { "10k", "4k7" }, Column(1));
+        Assert.Equal(new[] { "10k", "4k7" }, column(1));
         filter.SelectedItem = "";
-        Assert.Equal(3, Grid.Rows.Count);
+        Assert.Equal(3, grid.Rows.Count);
     }
 
     [Fact]
     public void Soldering_filter_lists_only_tht_or_smd_and_all_lists_every_part()
     {
-        Start();
-        Find<RadioButton>("rbtn_filter_tht").PerformClick();
-        Assert.Equal(new[] { "10k" }, Column(1));
-        Find<RadioButton>("rbtn_filter_smd").PerformClick();
-        Assert.Equal(new[] { "100n", "4k7" }, Column(1));
-        Find<RadioButton>("rbtn_filter_all").PerformClick();
-        Assert.Equal(3, Grid.Rows.Count);
+        start();
+        find<RadioButton>("rbtn_filter_tht").PerformClick();
+        Assert.Equal(new[] { "10k" }, column(1));
+        find<RadioButton>("rbtn_filter_smd").PerformClick();
+        Assert.Equal(new[] { "100n", "4k7" }, column(1));
+        find<RadioButton>("rbtn_filter_all").PerformClick();
+        Assert.Equal(3, grid.Rows.Count);
     }
 
     [Fact]
     public void Search_matches_the_value_or_the_comment_with_star_as_wildcard()
     {
-        Start();
-        TextBox search = Find<TextBox>("txt_box_search");
+        start();
+        TextBox search = find<TextBox>("txt_box_search");
         search.Text = "1*k";
-        Assert.Equal(new[] { "10k" }, Column(1));
-        Find<RadioButton>("rbtn_search_comment").PerformClick();
-        Assert.Empty(Column(1));
+        Assert.Equal(new[] { "10k" }, column(1));
+        find<RadioButton>("rbtn_search_comment").PerformClick();
+        Assert.Empty(column(1));
         search.Text = "m*film";
-        Assert.Equal(new[] { "4k7" }, Column(1));
+        Assert.Equal(new[] { "4k7" }, column(1));
     }
 
     [Fact]
     public void Selecting_a_part_by_click_or_arrow_key_shows_it_and_enables_the_quantity()
     {
-        Start();
-        Assert.False(Find<TextBox>("txt_box_qty").Enabled);
-        Click_row(1);
-        Assert.Equal(new[] { Column(0)[1], "Resistor", "10k", "5" },
-            new[] { "txt_box_id", "txt_box_type", "txt_box_value", "txt_box_qty" }.Select(n => Find<TextBox>(n).Text));
-        Assert.True(Find<TextBox>("txt_box_qty").Enabled && Find<Button>("btn_plus").Enabled && Find<Button>("btn_minus").Enabled);
-        Raise(Grid, "OnKeyDown", new KeyEventArgs(Keys.Down));
-        Raise(Grid, "OnKeyUp", new KeyEventArgs(Keys.Down));
-        Assert.Equal("4k7", Find<TextBox>("txt_box_value").Text);
+        start();
+        Assert.False(find<TextBox>("txt_box_qty").Enabled);
+        click_row(1);
+        Assert.Equal(new[] { column(0)[1], "Resistor", "10k", "5" },
+            new[] { "txt_box_id", "txt_box_type", "txt_box_value", "txt_box_qty" }.Select(n => find<TextBox>(n).Text));
+        Assert.True(find<TextBox>("txt_box_qty").Enabled && find<Button>("btn_plus").Enabled && find<Button>("btn_minus").Enabled);
+        raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Down));
+        raise(grid, "OnKeyUp", new KeyEventArgs(Keys.Down));
+        Assert.Equal("4k7", find<TextBox>("txt_box_value").Text);
     }
 
     [Fact]
     public void Quantity_plus_minus_and_enter_save_it_and_a_non_number_saves_nothing()
     {
-        Start();
-        Click_row(1);
-        Button plus = Find<Button>("btn_plus");
-        Raise(plus, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        Raise(plus, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        Raise(plus, "OnMouseLeave", EventArgs.Empty);
-        Assert.Equal(7L, Db("SELECT qty FROM ecdb_table WHERE value='10k'"));
-        Button minus = Find<Button>("btn_minus");
-        Raise(minus, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        Raise(minus, "OnMouseLeave", EventArgs.Empty);
-        Assert.Equal(6L, Db("SELECT qty FROM ecdb_table WHERE value='10k'"));
-        TextBox qty = Find<TextBox>("txt_box_qty");
+        start();
+        click_row(1);
+        var press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+        Button plus = find<Button>("btn_plus");
+        raise(plus, "OnMouseDown", press);
+        raise(plus, "OnMouseDown", press);
+        raise(plus, "OnMouseLeave", EventArgs.Empty);
+        Assert.Equal(7L, db("SELECT qty FROM ecdb_table WHERE value='10k'"));
+        Button minus = find<Button>("btn_minus");
+        raise(minus, "OnMouseDown", press);
+        raise(minus, "OnMouseLeave", EventArgs.Empty);
+        Assert.Equal(6L, db("SELECT qty FROM ecdb_table WHERE value='10k'"));
+        TextBox qty = find<TextBox>("txt_box_qty");
         qty.Text = "42";
-        Raise(qty, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-        Assert.Equal(42L, Db("SELECT qty FROM ecdb_table WHERE value='10k'"));
-        Assert.Equal("42", Column(2)[1]);
+        raise(qty, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        Assert.Equal(42L, db("SELECT qty FROM ecdb_table WHERE value='10k'"));
+        Assert.Equal("42", column(2)[1]);
         Assert.Empty(messages);
         qty.Text = "many";
-        Raise(qty, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        raise(qty, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         Assert.Equal(new[] { "Please insert a number" }, messages);
-        Assert.Equal(42L, Db("SELECT qty FROM ecdb_table WHERE value='10k'"));
+        Assert.Equal(42L, db("SELECT qty FROM ecdb_table WHERE value='10k'"));
     }
 
     [Fact]
     public void New_part_is_saved_with_quantity_0_and_its_soldering_and_listed()
     {
-        Start();
+        start();
         dialogs.Enqueue(f =>
         {
-            Find<TextBox>(f, "txt_box_f2_value").Text = "22p";
-            Find<ComboBox>(f, "cbox_f2_type").Text = "Capacitor";
-            Find<RadioButton>(f, "rbtn_f2_smd").Checked = true;
-            Find<Button>(f, "btn_f2_save").PerformClick();
+            find<TextBox>(f, "txt_box_f2_value").Text = "22p";
+            find<ComboBox>(f, "cbox_f2_type").Text = "Capacitor";
+            find<RadioButton>(f, "rbtn_f2_smd").Checked = true;
+            find<Button>(f, "btn_f2_save").PerformClick();
         });
-        Find<Button>("btn_new").PerformClick();
-        Assert.Equal("0 SMD", Db("SELECT qty || ' ' || solder FROM ecdb_table WHERE value='22p' AND type='Capacitor'"));
-        Assert.Equal(new[] { "100n", "10k", "22p", "4k7" }, Column(1));
+        find<Button>("btn_new").PerformClick();
+        Assert.Equal("0 SMD", db("SELECT qty || ' ' || solder FROM ecdb_table WHERE value='22p' AND type='Capacitor'"));
+        Assert.Equal(new[] { "100n", "10k", "22p", "4k7" }, column(1));
     }
 
     [Fact]
     public void New_part_saves_nothing_when_value_and_type_are_empty_or_on_close()
     {
-        Start();
+        start();
         dialogs.Enqueue(f =>
         {
-            Find<Button>(f, "btn_f2_save").PerformClick();
+            find<Button>(f, "btn_f2_save").PerformClick();
             Assert.True(f.Visible);
-            Find<TextBox>(f, "txt_box_f2_value").Text = "1M";
-            Find<Button>(f, "btn_f2_close").PerformClick();
+            find<TextBox>(f, "txt_box_f2_value").Text = "1M";
+            find<Button>(f, "btn_f2_close").PerformClick();
         });
-        Find<Button>("btn_new").PerformClick();
+        find<Button>("btn_new").PerformClick();
         Assert.Equal(new[] { "Please fill out the Text-Boxes" }, messages);
-        Assert.Equal(3L, Db("SELECT COUNT(*) FROM ecdb_table"));
-        Assert.Equal(3, Grid.Rows.Count);
+        Assert.Equal(3L, db("SELECT COUNT(*) FROM ecdb_table"));
+        Assert.Equal(3, grid.Rows.Count);
     }
 
     [Fact]
     public void Editing_a_part_by_double_click_saves_it_and_keeps_the_sort()
     {
-        Start();
-        string id = Column(0)[0];
+        start();
+        string id = column(0)[0];
         string[] shown = null;
         dialogs.Enqueue(f =>
         {
             shown = new[] { "txt_box_f2_id", "txt_box_f2_value", "txt_box_f2_qty", "txt_box_f2_case", "txt_box_f2_storage", "txt_box_f2_comment" }
-                .Select(n => Find<TextBox>(f, n).Text).Concat(new[] { Find<ComboBox>(f, "cbox_f2_type").Text }).ToArray();
-            Assert.True(Find<RadioButton>(f, "rbtn_f2_smd").Checked);
-            Find<TextBox>(f, "txt_box_f2_value").Text = "47n";
-            Find<TextBox>(f, "txt_box_f2_qty").Text = "3";
-            Find<RadioButton>(f, "rbtn_f2_tht").Checked = true;
-            Find<Button>(f, "btn_f2_save").PerformClick();
+                .Select(n => find<TextBox>(f, n).Text).Concat(new[] { find<ComboBox>(f, "cbox_f2_type").Text }).ToArray();
+            Assert.True(find<RadioButton>(f, "rbtn_f2_smd").Checked);
+            find<TextBox>(f, "txt_box_f2_value").Text = "47n";
+            find<TextBox>(f, "txt_box_f2_qty").Text = "3";
+            find<RadioButton>(f, "rbtn_f2_tht").Checked = true;
+            find<Button>(f, "btn_f2_save").PerformClick();
         });
-        Grid.CurrentCell = Grid.Rows[0].Cells[1];
-        Raise(Grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+        click_row(0, "OnCellDoubleClick");
         Assert.Equal(new[] { id, "100n", "20", "0805", "B2", "ceramic X7R", "Capacitor" }, shown);
-        Assert.Equal("47n 3 THT", Db("SELECT value || ' ' || qty || ' ' || solder FROM ecdb_table WHERE id=" + id));
-        Assert.Equal(3L, Db("SELECT COUNT(*) FROM ecdb_table"));
-        Assert.Equal(new[] { "10k", "47n", "4k7" }, Column(1));
-        Assert.Equal(new[] { "47n", "3", "Capacitor", "THT" }, Grid.Rows[1].Cells.Cast<DataGridViewCell>().Skip(1).Take(4).Select(c => Convert.ToString(c.Value)));
+        Assert.Equal("47n 3 THT", db("SELECT value || ' ' || qty || ' ' || solder FROM ecdb_table WHERE id=" + id));
+        Assert.Equal(3L, db("SELECT COUNT(*) FROM ecdb_table"));
+        Assert.Equal(new[] { "10k", "47n", "4k7" }, column(1));
+        Assert.Equal(new[] { "47n", "3", "Capacitor", "THT" }, grid.Rows[1].Cells.Cast<DataGridViewCell>().Skip(1).Take(4).Select(c => Convert.ToString(c.Value)));
     }
 
     [Fact]
     public void Delete_key_asks_and_removes_the_part_only_on_yes()
     {
-        Start();
-        Click_row(0);
+        start();
+        click_row(0);
         answer = DialogResult.No;
-        Raise(Grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+        raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
         Assert.Equal(new[] { "Do you want to delete Capacitor / 100n" }, messages);
-        Assert.Equal(3L, Db("SELECT COUNT(*) FROM ecdb_table"));
+        Assert.Equal(3L, db("SELECT COUNT(*) FROM ecdb_table"));
         answer = DialogResult.Yes;
-        Raise(Grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
-        Assert.Equal(0L, Db("SELECT COUNT(*) FROM ecdb_table WHERE value='100n'"));
-        Assert.Equal(new[] { "10k", "4k7" }, Column(1));
+        raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+        Assert.Equal(0L, db("SELECT COUNT(*) FROM ecdb_table WHERE value='100n'"));
+        Assert.Equal(new[] { "10k", "4k7" }, column(1));
     }
 
     [Fact]
     public void About_select_db_writes_settings_ini_and_lists_that_database()
     {
         File.Copy(Path.Combine(dir, "ecdb.db"), Path.Combine(dir, "other.db"));
-        Db("DELETE FROM ecdb_table; INSERT INTO ecdb_table (value,qty,type,solder,comment) VALUES ('BC547',9,'Transistor','THT','')", "other.db");
+        db("DELETE FROM ecdb_table; INSERT INTO ecdb_table (value,qty,type,solder,comment) VALUES ('BC547',9,'Transistor','THT','')", "other.db");
         // the program runs in its own folder, where Form_about writes settings.ini
         string settings = Path.Combine(Application.StartupPath, "settings.ini");
         Assert.False(File.Exists(settings));
@@ -264,23 +265,23 @@ public class MainWindowTests : IDisposable
         Environment.CurrentDirectory = Application.StartupPath;
         try
         {
-            Start();
-            Assert.True(Grid.Columns[0].Visible);
+            start();
+            Assert.True(grid.Columns[0].Visible);
             dialogs.Enqueue(about =>
             {
-                Find<Button>(about, "btn_f3_seldb").PerformClick();
-                Find<Button>(about, "btn_f3_ok").PerformClick();
+                find<Button>(about, "btn_f3_seldb").PerformClick();
+                find<Button>(about, "btn_f3_ok").PerformClick();
             });
             dialogs.Enqueue(open =>
             {
                 open.Controls.OfType<ComboBox>().Single(c => c.Text == "*.db").Text = Path.Combine(dir, "other.db");
                 open.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
             });
-            Find<Button>("btn_about").PerformClick();
+            find<Button>("btn_about").PerformClick();
             Assert.Contains("db_datasource " + Path.Combine(dir, "other.db"), File.ReadAllLines(settings));
             Assert.Contains("display_id true", File.ReadAllLines(settings));
-            Assert.Equal(new[] { "BC547" }, Column(1));
-            Assert.True(Grid.Columns[0].Visible);
+            Assert.Equal(new[] { "BC547" }, column(1));
+            Assert.True(grid.Columns[0].Visible);
             Assert.Empty(messages);
         }
         finally
@@ -293,17 +294,17 @@ public class MainWindowTests : IDisposable
     public void Missing_settings_or_database_is_told_and_nothing_is_listed()
     {
         File.Delete("settings.ini");
-        Start();
+        start();
         Assert.Equal(2, messages.Count);
         Assert.StartsWith("settings.ini not found!", messages[0]);
         Assert.StartsWith("Database File not found!", messages[1]);
-        Assert.Equal(0, Grid.Rows.Count);
+        Assert.Equal(0, grid.Rows.Count);
         Assert.True(window.Visible);
         window.Dispose();
         File.WriteAllText("settings.ini", "db_datasource gone.db\n");
         messages.Clear();
-        Start();
+        start();
         Assert.StartsWith("Database File not found!", Assert.Single(messages));
-        Assert.Equal(0, Grid.Rows.Count);
+        Assert.Equal(0, grid.Rows.Count);
     }
 }
