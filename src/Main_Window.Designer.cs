@@ -321,7 +321,7 @@ namespace ecdb
             this.btn_about.TabIndex = 14;
             this.btn_about.Text = "About";
             this.btn_about.UseVisualStyleBackColor = true;
-            this.btn_about.Click += new System.EventHandler(this.btn_about_Click_1);
+            this.btn_about.Click += new System.EventHandler(this.btn_about_Click);
             // 
             // Main_Window
             // 

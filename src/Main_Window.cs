@@ -129,18 +129,18 @@ namespace ecdb
                 
             try
             {
-                using (SQLiteDataAdapter sdr = new SQLiteDataAdapter(sql, db_connection))
+                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, db_connection))
                 {
-                    sdr.SelectCommand.Parameters.AddWithValue("@search", "%" + txt_box_search.Text.Replace("*", "%") + "%");
+                    adapter.SelectCommand.Parameters.AddWithValue("@search", "%" + txt_box_search.Text.Replace("*", "%") + "%");
                     if (cBox_type_filter.Text != "")
                     {
-                        sdr.SelectCommand.Parameters.AddWithValue("@type", cBox_type_filter.Text);
+                        adapter.SelectCommand.Parameters.AddWithValue("@type", cBox_type_filter.Text);
                     }
                     if (rbtn_filter_all.Checked != true)
                     {
-                        sdr.SelectCommand.Parameters.AddWithValue("@solder", filter_str ?? "");
+                        adapter.SelectCommand.Parameters.AddWithValue("@solder", filter_str ?? "");
                     }
-                    sdr.Fill(db_dataset);                         // fill dataset with data over adapter                    
+                    adapter.Fill(db_dataset);                         // fill dataset with data over adapter                    
                 }
                 data_grid_1.DataSource = db_dataset.Tables[0].DefaultView;    
                 // define columns
@@ -175,15 +175,15 @@ namespace ecdb
             {
                 SQLiteCommand command = new SQLiteCommand(db_connection);
                 command.CommandText = "SELECT type FROM ecdb_table ORDER BY type ASC";
-                SQLiteDataReader Reader = command.ExecuteReader();
+                SQLiteDataReader reader = command.ExecuteReader();
                 cBox_type_filter.Items.Clear();
                 cBox_type_filter.Items.Add("");
-                while (Reader.Read())
+                while (reader.Read())
                 {
-                    string Str = Reader[0].ToString();
-                    if (! cBox_type_filter.Items.Contains(Str))
+                    string type = reader[0].ToString();
+                    if (! cBox_type_filter.Items.Contains(type))
                     {
-                        cBox_type_filter.Items.Add(Str);
+                        cBox_type_filter.Items.Add(type);
                     }
                 }                
             }
@@ -214,11 +214,11 @@ namespace ecdb
             }
         }
         
-        public void work_dialog(string str)
+        public void work_dialog(string mode)
         {
             //////////////////////////////////// Setup Dialog for new or Edit Parts //////////////////////////
             Form_edit form_2 = new Form_edit();
-            if(str == "edit")
+            if(mode == "edit")
             {
                 form_2.txt_box_f2_id.Text = Convert.ToString(data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[0].Value);
                 form_2.txt_box_f2_value.Text = Convert.ToString(data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[1].Value);
@@ -237,7 +237,7 @@ namespace ecdb
                 form_2.txt_box_f2_comment.Text = Convert.ToString(data_grid_1.Rows[data_grid_1.SelectedCells[0].RowIndex].Cells[7].Value);
                 form_2.Text = "Edit Component ";
             }
-            if (str == "add")
+            if (mode == "add")
             {
                 form_2.txt_box_f2_id.Text = "";
                 form_2.txt_box_f2_value.Text = "";
@@ -253,14 +253,14 @@ namespace ecdb
             {
                 SQLiteCommand command = new SQLiteCommand(db_connection);
                 command.CommandText = "SELECT type FROM ecdb_table ORDER BY type ASC";
-                SQLiteDataReader Reader = command.ExecuteReader();
+                SQLiteDataReader reader = command.ExecuteReader();
                 form_2.cbox_f2_type.Items.Clear();
-                while (Reader.Read())
+                while (reader.Read())
                 {
-                    string Str = Reader[0].ToString();
-                    if (!form_2.cbox_f2_type.Items.Contains(Str))
+                    string type = reader[0].ToString();
+                    if (!form_2.cbox_f2_type.Items.Contains(type))
                     {
-                        form_2.cbox_f2_type.Items.Add(Str);
+                        form_2.cbox_f2_type.Items.Add(type);
                     }
                 }
             }
@@ -409,12 +409,12 @@ namespace ecdb
             update_table();
         }
 
-        private void btn_about_Click_1(object sender, EventArgs e)
+        private void btn_about_Click(object sender, EventArgs e)
         {
-            Form_about form_1 = new Form_about();
-            form_1.display_id = display_id;
-            form_1.ShowDialog();
-            if (form_1.change.changed == true)
+            Form_about form_about = new Form_about();
+            form_about.display_id = display_id;
+            form_about.ShowDialog();
+            if (form_about.change.changed == true)
             {
                 connection_db_close();
                 read_settings();
@@ -519,8 +519,8 @@ namespace ecdb
             System.Diagnostics.Process curProcess = System.Diagnostics.Process.GetCurrentProcess();
             var currentModuleName = curProcess.MainModule.ModuleName.ToString();
             var moduleName = System.IO.Path.GetFileNameWithoutExtension(currentModuleName);
-            var getProcess = System.Diagnostics.Process.GetProcessesByName(moduleName);
-            if (getProcess.Length > 1)
+            var processes = System.Diagnostics.Process.GetProcessesByName(moduleName);
+            if (processes.Length > 1)
                 {
                     MessageBox.Show("Instance of ECDB is already running.");
                     System.Windows.Forms.Application.Exit();
