@@ -115,7 +115,7 @@ namespace ecdb
         public void update_table()
         {
             db_dataset.Clear();                                // clear dataset
-            string sql = "SELECT * FROM ecdb_table DESC ";      // SQL-String one time is enough
+            string sql = "SELECT * FROM ecdb_table ";      // SQL-String one time is enough
             sql += "WHERE " + search_str + " LIKE @search ";
             if (cBox_type_filter.Text != "")
             {
@@ -314,7 +314,7 @@ namespace ecdb
         public void sort_the_table()
         {
             ListSortDirection direction;
-            if (Convert.ToString(data_grid_1.SortedColumn.HeaderCell.SortGlyphDirection) == "Ascending")
+            if (data_grid_1.SortedColumn.HeaderCell.SortGlyphDirection == System.Windows.Forms.SortOrder.Ascending)
             { 
                 direction = ListSortDirection.Ascending;
             } 
@@ -322,7 +322,7 @@ namespace ecdb
             {
                 direction = ListSortDirection.Descending; 
             }
-            data_grid_1.Sort(data_grid_1.Columns[data_grid_1.SortedColumn.Index], direction);
+            data_grid_1.Sort(data_grid_1.SortedColumn, direction);
         }
 
         private void Main_Window_Load(object sender, EventArgs e)
@@ -517,7 +517,7 @@ namespace ecdb
         public void checkinstance()
         {
             System.Diagnostics.Process curProcess = System.Diagnostics.Process.GetCurrentProcess();
-            var currentModuleName = curProcess.MainModule.ModuleName.ToString();
+            var currentModuleName = curProcess.MainModule.ModuleName;
             var moduleName = System.IO.Path.GetFileNameWithoutExtension(currentModuleName);
             var processes = System.Diagnostics.Process.GetProcessesByName(moduleName);
             if (processes.Length > 1)
