@@ -115,7 +115,7 @@ namespace ecdb
         public void update_table()
         {
             db_dataset.Clear();                                // clear dataset
-            string sql = "SELECT * FROM ecdb_table ";      // SQL-String one time is enough
+            string sql = "SELECT * FROM ecdb_table ";           // SQL-String one time is enough
             sql += "WHERE " + search_str + " LIKE @search ";
             if (cBox_type_filter.Text != "")
             {
